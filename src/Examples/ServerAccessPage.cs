@@ -137,7 +137,7 @@ namespace MySql.Installer.Plugins.Examples
         instance.UserAccount.Username = userName;
         instance.UserAccount.Password = password;
         var connResult = instance.CanConnect();
-        var connSuccessful = connResult == ConnectionResultType.Normal;
+        var connSuccessful = connResult == ConnectionResultType.Success;
         item.SubItems[5].BackColor = connSuccessful ? Color.LimeGreen : Color.OrangeRed;
         item.SubItems[5].Text = connSuccessful ? Resources.ConnectionSucceededText : Resources.ConnectionFailedText;
         CompatibleServersListView.AutoResizeColumn(5, ColumnHeaderAutoResizeStyle.ColumnContent);

@@ -1,6 +1,4 @@
-using MySql.Data.MySqlClient;
 using MySql.Installer.Core.Wizard;
-using MySql.Installer.Plugins.Server;
 using MySql.Utility.Classes;
 using MySql.Utility.Enums;
 using System;

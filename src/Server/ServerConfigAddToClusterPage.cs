@@ -1,12 +1,8 @@
 using MySql.Installer.Core.Classes;
-using MySql.Installer.Core.Interfaces;
 using MySql.Installer.Core.Wizard;
-using MySql.Utility.Classes.Logging;
 using MySql.Utility.Classes.MySql;
 using MySql.Utility.Enums;
-using MySql.Utility.Forms;
 using System;
-using System.Collections.Concurrent;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;

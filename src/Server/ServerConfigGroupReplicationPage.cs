@@ -1,5 +1,4 @@
 using MySql.Installer.Core.Classes;
-using MySql.Installer.Core.Controllers;
 using MySql.Installer.Core.Controls;
 using MySql.Installer.Core.Enums;
 using MySql.Installer.Core.Wizard;
@@ -574,6 +573,7 @@ namespace MySql.Installer.Plugins.Server
       SandboxClusterDescriptionLinkLabel.TabStop = true;
       SandboxClusterDescriptionLinkLabel.Text = "This option enables you to test an InnoDB cluster setup on your local computer using several MySQL Server sandbox instances. Read about Sandbox Deployment of InnoDB Cluster to learn more.";
       SandboxClusterDescriptionLinkLabel.UseCompatibleTextRendering = true;
+      SandboxClusterDescriptionLinkLabel.LinkClicked += new LinkLabelLinkClickedEventHandler(InnoDbClusterSandboxSetupLinkLabel_LinkClicked);
       // 
       // ExistingProductionClusterRadioButton
       // 

@@ -1,4 +1,3 @@
-using MySql.Installer.Core.Services;
 using MySql.Installer.Core.Classes;
 using MySql.Installer.Core.Enums;
 using MySql.Installer.Plugins.Properties;
@@ -50,9 +49,9 @@ namespace MySql.Installer.Plugins.Server
       // which clears the selection, and the host check in FireAllValidations then reports an
       // error.
       HostAddressComboBox.SelectedIndex = HostAddressComboBox.FindStringExact(_controller.Settings.InnoDbClusterSeedInstanceHost);
-      // The defaults apply only when a setting is null; an empty saved string is shown as it is.
-      ClusterNameTextBox.Text = _controller.Settings.InnoDbClusterName ?? "myCluster";
-      ClusterAdminUsernameTextBox.Text = _controller.Settings.InnoDbClusterUsername ?? "ic";
+      // The defaults apply when a setting is null or empty.
+      ClusterNameTextBox.Text = string.IsNullOrEmpty(_controller.Settings.InnoDbClusterName) ? "myCluster" : _controller.Settings.InnoDbClusterName;
+      ClusterAdminUsernameTextBox.Text = string.IsNullOrEmpty(_controller.Settings.InnoDbClusterUsername) ? "ic" : _controller.Settings.InnoDbClusterUsername;
       ServerIdTextBox.Text = _controller.Settings.ServerId.HasValue ? _controller.Settings.ServerId.Value.ToString() : "1";
       // Runs after the defaults are loaded so that the error states NextOk reads match the values
       // now shown, not ones left from an earlier visit.
