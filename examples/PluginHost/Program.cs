@@ -28,14 +28,7 @@ namespace PluginHost
         .Concat((Environment.GetEnvironmentVariable("PLUGINHOST_SERVERS") ?? string.Empty).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries));
       foreach (var server in servers)
       {
-        var parts = server.Split(new[] { ':' }, 3);
-        var package = new Package(new Product("MySQL Server", true), new Version(parts[0]), PackageArchitecture.X64);
-        var settings = new ServerSettings { Port = uint.Parse(parts[1]), RootPassword = parts.Length > 2 ? parts[2] : string.Empty };
-        var controller = new ServerConfigurationController(package, settings);
-        controller.Settings.Port = settings.Port;
-        controller.Settings.RootPassword = settings.RootPassword;
-        package.Controller = controller;
-        ProductManager.InstalledPackages.Add(package);
+        RegisterInstalledServer(server);
       }
 
       ProductConfigurationController wizardController;
@@ -69,6 +62,22 @@ namespace PluginHost
 
       PrintResults(wizardController);
       return 0;
+    }
+
+    /// <summary>
+    /// Registers an installed server instance, given as VERSION:PORT:ROOTPASSWORD, with its own controller.
+    /// </summary>
+    public static Package RegisterInstalledServer(string server)
+    {
+      var parts = server.Split(new[] { ':' }, 3);
+      var package = new Package(new Product("MySQL Server", true), new Version(parts[0]), PackageArchitecture.X64);
+      var settings = new ServerSettings { Port = uint.Parse(parts[1]), RootPassword = parts.Length > 2 ? parts[2] : string.Empty };
+      var controller = new ServerConfigurationController(package, settings);
+      controller.Settings.Port = settings.Port;
+      controller.Settings.RootPassword = settings.RootPassword;
+      package.Controller = controller;
+      ProductManager.InstalledPackages.Add(package);
+      return package;
     }
 
     /// <summary>

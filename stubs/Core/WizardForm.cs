@@ -41,7 +41,7 @@ namespace MySql.Installer.Core.Wizard
         _pagePanel.Controls.Add(page);
       }
 
-      _backButton.Click += (sender, e) => ShowPage(FindPage(-1));
+      _backButton.Click += (sender, e) => GoBack();
       _nextButton.Click += (sender, e) => GoNext();
       _finishButton.Click += (sender, e) => Finish();
       _cancelButton.Click += (sender, e) =>
@@ -64,6 +64,14 @@ namespace MySql.Installer.Core.Wizard
     {
       _pages[index].Enabled = enabled;
       UpdateButtons();
+    }
+
+    /// <summary>
+    /// Moves to the previous page.
+    /// </summary>
+    public void GoBack()
+    {
+      ShowPage(FindPage(-1));
     }
 
     /// <summary>

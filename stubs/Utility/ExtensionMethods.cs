@@ -28,7 +28,11 @@ namespace MySql.Utility.Classes
 
     private static bool HasErrors(ErrorProvider errorProvider, Control parent)
     {
-      return parent.Controls.Cast<Control>().Any(control => !string.IsNullOrEmpty(errorProvider.GetError(control)) || HasErrors(errorProvider, control));
+      // Asking Mono's provider about a control adds an icon window beside it: those are skipped, and
+      // the list is taken before asking.
+      return parent.Controls.Cast<Control>().Where(control => control.GetType().DeclaringType != typeof(ErrorProvider)).ToList()
+        .Any(control => !string.IsNullOrEmpty(errorProvider.GetError(control))
+          || ((control is ScrollableControl || control is GroupBox) && HasErrors(errorProvider, control)));
     }
 
     /// <summary>
