@@ -140,6 +140,9 @@ namespace MySql.Installer.Plugins.Tests
         Assert.Equal("127.0.0.1", controller.Settings.ReportHost);
         Assert.Equal(controller.Settings.Port, controller.Settings.SlaveReportPort);
         Assert.Equal(2u, controller.Settings.ServerId);
+        wizard.Close();
+        Application.DoEvents();
+        Assert.Equal(AdminPassword, controller.Settings.InnoDbClusterPassword);
       }
     }
 

@@ -99,6 +99,15 @@ namespace MySql.Installer.Core.Wizard
     }
 
     /// <summary>
+    /// Validates the current page only: Mono validates every child when a form closes, and the
+    /// hidden pages' checks would change settings their pages do not show.
+    /// </summary>
+    public override bool ValidateChildren()
+    {
+      return CurrentPage == null || CurrentPage.ValidateChildren();
+    }
+
+    /// <summary>
     /// Enables the buttons for the current page and lists the pages that will be shown.
     /// </summary>
     public void UpdateButtons()
