@@ -48,7 +48,9 @@ namespace MySql.Installer.Plugins.Tests
       using (var connection = new MySqlConnection($"Server=127.0.0.1;Port={port};User ID=root;Password={RootPassword}"))
       {
         connection.Open();
-        new MySqlCommand($"SET GLOBAL read_only = {(readOnly ? 1 : 0)}", connection).ExecuteNonQuery();
+        var command = new MySqlCommand("SET GLOBAL read_only = @readOnly", connection);
+        command.Parameters.AddWithValue("@readOnly", readOnly ? 1 : 0);
+        command.ExecuteNonQuery();
       }
     }
 
