@@ -45,11 +45,7 @@ namespace MySql.Installer.Plugins.Server
     {
       get
       {
-        if (!IsRunning)
-        {
-          return false;
-        }
-
+        // A stopped server refuses the connection, which answers false as well.
         try
         {
           using (var connection = OpenConnection(CreateRootUser(_controller), true))
