@@ -37,6 +37,7 @@ namespace MySql.Installer.Plugins.Tests
       {
         var page = wizard.CurrentPage;
         Assert.False(Get<TextBox>(page, "ClusterHostnameTextBox").Enabled);
+        Assert.True(page.NextOk());
         EnterConnection(page, RootPassword);
         Assert.True(Get<TextBox>(page, "ClusterHostnameTextBox").Enabled);
         Type(page, "ClassicReadWritePortTextBox", "7001");
@@ -123,21 +124,26 @@ namespace MySql.Installer.Plugins.Tests
     [Fact]
     public void RefusedConnectionAndBootstrapOffKeepNextAndTheApplyPageClosed()
     {
-      using (var wizard = ShowRouterWizard(out _))
+      using (var wizard = ShowRouterWizard(out var controller))
       {
         var page = wizard.CurrentPage;
         var testButton = Get<Button>(page, "TestSeedInstanceConnectionButton");
-        EnterConnection(page, "wrong-password");
+        EnterConnection(page, RootPassword + " ");
         testButton.PerformClick();
         Assert.Equal(ConnectionResultType.WrongCredentials.GetDescription(), Get<ErrorProvider>(page, "SeedInstanceConnectionErrorProvider").GetError(testButton));
         Assert.False(page.NextOk());
 
         Type(page, "ClusterPasswordTextBox", RootPassword);
         testButton.PerformClick();
+        Type(page, "ClassicReadWritePortTextBox", "abc");
+        Type(page, "ClusterPortTextBox", "abc");
         Get<CheckBox>(page, "ConfigureForInnoDbClusterCheckBox").Checked = false;
         Assert.False(Get<TextBox>(page, "ClusterHostnameTextBox").Enabled);
+        Assert.False(testButton.Enabled);
         wizard.GoNext();
         Assert.Same(page, wizard.CurrentPage);
+        Assert.True(page.Next());
+        Assert.Equal(6446u, controller.Settings.ClassicRwPort);
       }
     }
   }

@@ -91,15 +91,15 @@ namespace MySql.Installer.Plugins.Router
       var settings = _controller.Settings;
       settings.ConfigureRouter = ConfigureForInnoDbClusterCheckBox.Checked;
       settings.Uri = ClusterHostnameTextBox.Text;
-      // uint.Parse throws on text that is empty or not numeric. This relies on NextOk having
-      // blocked Next while any port box shows an error.
-      settings.Port = uint.Parse(ClusterPortTextBox.Text.Trim());
+      // NextOk blocks Next while an enabled port box shows an error, but a disabled box is not
+      // validated, so a port whose text is not a number keeps its stored value.
+      settings.Port = uint.TryParse(ClusterPortTextBox.Text.Trim(), out var port) ? port : settings.Port;
       settings.Username = ClusterUsernameTextBox.Text;
       settings.Password = ClusterPasswordTextBox.Text;
-      settings.ClassicRwPort = uint.Parse(ClassicReadWritePortTextBox.Text.Trim());
-      settings.ClassicRoPort = uint.Parse(ClassicReadOnlyPortTextBox.Text.Trim());
-      settings.XProtocolRwPort = uint.Parse(XProtocolReadWritePortTextBox.Text.Trim());
-      settings.XProtocolRoPort = uint.Parse(XProtocolReadOnlyPortTextBox.Text.Trim());
+      settings.ClassicRwPort = uint.TryParse(ClassicReadWritePortTextBox.Text.Trim(), out var classicRwPort) ? classicRwPort : settings.ClassicRwPort;
+      settings.ClassicRoPort = uint.TryParse(ClassicReadOnlyPortTextBox.Text.Trim(), out var classicRoPort) ? classicRoPort : settings.ClassicRoPort;
+      settings.XProtocolRwPort = uint.TryParse(XProtocolReadWritePortTextBox.Text.Trim(), out var xProtocolRwPort) ? xProtocolRwPort : settings.XProtocolRwPort;
+      settings.XProtocolRoPort = uint.TryParse(XProtocolReadOnlyPortTextBox.Text.Trim(), out var xProtocolRoPort) ? xProtocolRoPort : settings.XProtocolRoPort;
       return base.Next();
     }
 
@@ -109,9 +109,9 @@ namespace MySql.Installer.Plugins.Router
     /// <returns>True if the current page allows the wizard to move on to the next page, false otherwise.</returns>
     public override bool NextOk()
     {
-      // Moving on needs both no validation errors and a successful connection test, so even with
-      // the bootstrap option unchecked the test must have succeeded.
-      return !ValidationsErrorProvider.HasErrors() && _seedInstanceConnectionSuccessfull;
+      // Moving on needs no validation errors and, when bootstrapping, a successful connection
+      // test.
+      return !ValidationsErrorProvider.HasErrors() && (!ConfigureForInnoDbClusterCheckBox.Checked || _seedInstanceConnectionSuccessfull);
     }
 
     /// <summary>
@@ -237,8 +237,13 @@ namespace MySql.Installer.Plugins.Router
       bool isPortsValidation = false;
       string validationResult;
       Label errorLabel = null;
-      // Trimming here means the value that is validated is the same one Next later parses.
-      textBox.Text = textBox.Text.Trim();
+      // Trimming here means the value that is validated is the same one Next later parses. The
+      // password is taken as typed.
+      if (textBox != ClusterPasswordTextBox)
+      {
+        textBox.Text = textBox.Text.Trim();
+      }
+
       // By default, editing an enabled connection field drops the previous successful test, so
       // Next stays blocked until the user tests again.
       var clearSeedInstanceErrorProvider = textBox.Enabled;
@@ -351,9 +356,10 @@ namespace MySql.Installer.Plugins.Router
     /// </summary>
     protected override void UpdateButtons()
     {
-      // Testing the connection is allowed only when host, port and user have no validation error
-      // and a password has been entered.
-      TestSeedInstanceConnectionButton.Enabled = string.IsNullOrEmpty(ValidationsErrorProvider.GetError(ClusterHostnameTextBox)) &&
+      // Testing the connection is allowed only when bootstrapping, host, port and user have no
+      // validation error and a password has been entered.
+      TestSeedInstanceConnectionButton.Enabled = ConfigureForInnoDbClusterCheckBox.Checked &&
+                                                   string.IsNullOrEmpty(ValidationsErrorProvider.GetError(ClusterHostnameTextBox)) &&
                                                    string.IsNullOrEmpty(ValidationsErrorProvider.GetError(ClusterPortTextBox)) &&
                                                    string.IsNullOrEmpty(ValidationsErrorProvider.GetError(ClusterUsernameTextBox)) &&
                                                     !string.IsNullOrEmpty(ClusterPasswordTextBox.Text);
