@@ -44,8 +44,8 @@ namespace MySql.Installer.Plugins.Tests
         Assert.Equal("myCluster", Get<TextBox>(page, "ClusterNameTextBox").Text);
         Assert.Equal("ic", Get<TextBox>(page, "ClusterAdminUsernameTextBox").Text);
         Assert.False(page.NextOk());
-        Type(page, "ClusterAdminPasswordTextBox", "secret");
-        Type(page, "ClusterAdminRepeatPasswordTextbox", "secret");
+        Type(page, "ClusterAdminPasswordTextBox", " secret ");
+        Type(page, "ClusterAdminRepeatPasswordTextbox", " secret ");
         SelectHost(page, "127.0.0.1");
         Type(page, "ServerIdTextBox", "7");
         Assert.True(page.NextOk());
@@ -55,7 +55,7 @@ namespace MySql.Installer.Plugins.Tests
         Assert.IsNotType<ServerConfigNewClusterPage>(wizard.CurrentPage);
         Assert.Equal("myCluster", controller.Settings.InnoDbClusterName);
         Assert.Equal("ic", controller.Settings.InnoDbClusterUsername);
-        Assert.Equal("secret", controller.Settings.InnoDbClusterPassword);
+        Assert.Equal(" secret ", controller.Settings.InnoDbClusterPassword);
         Assert.Equal("127.0.0.1", controller.Settings.ReportHost);
         Assert.Equal("127.0.0.1", controller.Settings.InnoDbClusterSeedInstanceHost);
         Assert.Equal(7u, controller.Settings.ServerId);
@@ -162,7 +162,7 @@ namespace MySql.Installer.Plugins.Tests
         Type(page, "SeedInstancePortTextBox", Port1.ToString());
         Type(page, "ClusterAdminUserNameTextBox", AdminUser);
         Assert.False(testButton.Enabled);
-        Type(page, "ClusterAdminPasswordTextBox", "wrong-password");
+        Type(page, "ClusterAdminPasswordTextBox", " " + AdminPassword);
         SelectHost(page, "127.0.0.1");
 
         testButton.PerformClick();

@@ -215,8 +215,11 @@ namespace MySql.Installer.Plugins.Server
       string validation = null;
       Label validationErrorLabel = null;
       // The text is trimmed before validation, so both the checks and the values saved in Next
-      // never carry leading or trailing spaces.
-      textBox.Text = textBox.Text.Trim(); // Trim text box content
+      // never carry leading or trailing spaces. The password is taken as typed.
+      if (textBox != ClusterAdminPasswordTextBox)
+      {
+        textBox.Text = textBox.Text.Trim(); // Trim text box content
+      }
 
       bool resetTestConnection = false;
       switch (textBox.Name)

@@ -211,8 +211,12 @@ namespace MySql.Installer.Plugins.Server
       Label errorLabel = null;
 
       // If trimming changes the text, TextChanged fires and restarts the timer, so the focused box
-      // may be validated once more.
-      textBox.Text = textBox.Text.Trim();
+      // may be validated once more. Passwords are taken as typed.
+      if (textBox != ClusterAdminPasswordTextBox && textBox != ClusterAdminRepeatPasswordTextbox)
+      {
+        textBox.Text = textBox.Text.Trim();
+      }
+
       switch (textBox.Name)
       {
         case "ClusterNameTextBox":
