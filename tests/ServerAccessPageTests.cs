@@ -71,6 +71,7 @@ namespace MySql.Installer.Plugins.Tests
         Assert.Equal("root", Get<TextBox>(page, "ExistingUserTextBox").Text);
         Assert.Equal(RootPassword, Get<TextBox>(page, "ExistingRootPasswordTextBox").Text);
         Assert.False(page.NextOk());
+        Get<TextBox>(page, "ExistingUserTextBox").Text = " root";
 
         Get<Button>(page, "CheckButton").PerformClick();
 

@@ -65,7 +65,7 @@ namespace MySql.Installer.Plugins.Examples
     /// <returns>True, if navigation to the next page is allowed; otherwise, false.</returns>
     public override bool Next()
     {
-      _controller.Settings.Username = ExistingUserTextBox.Text;
+      _controller.Settings.Username = ExistingUserTextBox.Text.Trim();
       _controller.Settings.Password = ExistingRootPasswordTextBox.Text;
       _controller.UpdateConfigStepsTimeouts();
       return base.Next();
@@ -114,7 +114,7 @@ namespace MySql.Installer.Plugins.Examples
       _connectionSuccessCount = 0;
       CheckResultsPanel.Visible = false;
       var userName = ExistingUserTextBox.Text.Trim();
-      var password = ExistingRootPasswordTextBox.Text.Trim();
+      var password = ExistingRootPasswordTextBox.Text;
       Cursor = Cursors.WaitCursor;
       _controller.LocalServerInstances.Clear();
       // Taken before the loop, so untagged items still count as selected for the summary below.
@@ -226,10 +226,12 @@ namespace MySql.Installer.Plugins.Examples
         return;
       }
 
-      // When the text differs, assigning it raises TextBox_TextChanged. That marks the credentials
-      // as user-changed, so later check changes skip auto-fill.
+      // When the text differs, assigning it raises TextBox_TextChanged. The flag keeps that from
+      // marking the credentials as user-changed, so later check changes still auto-fill.
+      _programaticChange = true;
       ExistingUserTextBox.Text = @"root";
       ExistingRootPasswordTextBox.Text = rootPassword;
+      _programaticChange = false;
       CredentialsProvidedLabel.Visible = true;
     }
 
@@ -360,7 +362,7 @@ namespace MySql.Installer.Plugins.Examples
     /// <param name="e">Event arguments.</param>
     private void TextBox_TextChanged(object sender, EventArgs e)
     {
-      _userChangedCredentials = true;
+      _userChangedCredentials = _userChangedCredentials || !_programaticChange;
       ResetCredentialsCheckStatus();
     }
   }
