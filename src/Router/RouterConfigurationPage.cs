@@ -119,7 +119,7 @@ namespace MySql.Installer.Plugins.Router
     /// </summary>
     /// <param name="sender">Object that fired the event.</param>
     /// <param name="e">Generic event arguments.</param>
-    private void checkBoxConfigureCluster_CheckedChanged(object sender, EventArgs e)
+    private void ConfigureForInnoDbClusterCheckBox_CheckedChanged(object sender, EventArgs e)
     {
       var checkBox = sender as CheckBox;
       if (checkBox == null)
@@ -336,11 +336,11 @@ namespace MySql.Installer.Plugins.Router
 
       // Only port-in-use warnings go to PortsErrorProvider. Everything else goes to
       // ValidationsErrorProvider, which NextOk checks, so a port in use does not block moving on.
-      var afError = isPortsValidation && isPortInUseWarning ? PortsErrorProvider : ValidationsErrorProvider;
-      afError.SetError((Control) textBox, validationResult);
+      var errorProvider = isPortsValidation && isPortInUseWarning ? PortsErrorProvider : ValidationsErrorProvider;
+      errorProvider.SetError(textBox, validationResult);
       if (hasError)
       {
-        afError.SetIconPadding(textBox, 6);
+        errorProvider.SetIconPadding(textBox, 6);
       }
 
       if (errorLabel != null)
@@ -609,7 +609,7 @@ namespace MySql.Installer.Plugins.Router
       ConfigureForInnoDbClusterCheckBox.TabIndex = 2;
       ConfigureForInnoDbClusterCheckBox.Text = "Bootstrap MySQL Router for use with InnoDB cluster";
       ConfigureForInnoDbClusterCheckBox.UseVisualStyleBackColor = true;
-      ConfigureForInnoDbClusterCheckBox.CheckedChanged += new EventHandler(checkBoxConfigureCluster_CheckedChanged);
+      ConfigureForInnoDbClusterCheckBox.CheckedChanged += new EventHandler(ConfigureForInnoDbClusterCheckBox_CheckedChanged);
       // 
       // XProtocolReadWritePortTextBox
       // 
