@@ -121,7 +121,7 @@ namespace MySql.Installer.Plugins.Server
       // earlier check; Next saves the current one.
       _controller.Settings.InnoDbClusterPassword = string.Empty;
 
-      var checkResult = Core.Classes.Utilities.CheckPasswords(rootPassword, confirmPassword);
+      var checkResult = Utilities.CheckPasswords(rootPassword, confirmPassword);
       switch (checkResult)
       {
         case PasswordCheckResult.TooShort:
@@ -172,7 +172,7 @@ namespace MySql.Installer.Plugins.Server
         return;
       }
 
-      var errorMessage = Core.Classes.Utilities.ValidateHostNameOrIpAddress(comboBox.SelectedItem?.ToString() ?? string.Empty);
+      var errorMessage = Utilities.ValidateHostNameOrIpAddress(comboBox.SelectedItem?.ToString() ?? string.Empty);
       ValidationsErrorProvider.SetError(comboBox, errorMessage);
       // Six pixels keep the error icon from overlapping the combo box.
       ValidationsErrorProvider.SetIconPadding(comboBox, 6);
@@ -225,7 +225,7 @@ namespace MySql.Installer.Plugins.Server
           break;
 
         case "ClusterAdminUsernameTextBox":
-          errorMessage = Core.Classes.Utilities.ValidateUserName(textBox.Text);
+          errorMessage = Utilities.ValidateUserName(textBox.Text);
           // Root is rejected only after the general user name rules pass; an empty result from
           // ValidateUserName means the name is valid.
           if (errorMessage == string.Empty && textBox.Text.Trim().ToLowerInvariant() == "root")
@@ -246,8 +246,8 @@ namespace MySql.Installer.Plugins.Server
         case "ServerIdTextBox":
           // A new instance is built on every check, so the result reflects the current settings
           // each time.
-          var seedMgmtSsvc = new LocalServerInstance(_controller, null);
-          errorMessage = seedMgmtSsvc.ValidateServerId(ServerIdTextBox.Text);
+          var localServerInstance = new LocalServerInstance(_controller, null);
+          errorMessage = localServerInstance.ValidateServerId(ServerIdTextBox.Text);
           errorLabel = ServerIdErrorLabel;
           break;
       }
