@@ -92,7 +92,7 @@ namespace MySql.Installer.Plugins.Tests
       {
         var page = wizard.CurrentPage;
         Assert.False(Get<RadioButton>(page, "InnoDbClusterRadioButton").Enabled);
-        var dialogText = CloseDialogOf(() => ClickLink(Get<LinkLabel>(page, "ResolveRequirementLlinkLabel")));
+        var dialogText = CloseDialogOf(() => ClickLink(Get<LinkLabel>(page, "ResolveRequirementLinkLabel")));
         Assert.Contains("mysqlsh", dialogText);
         Assert.True(Get<RadioButton>(page, "StandaloneServerRadioButton").Checked);
       }

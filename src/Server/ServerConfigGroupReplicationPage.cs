@@ -1,5 +1,4 @@
 using MySql.Installer.Core.Classes;
-using MySql.Installer.Core.Controls;
 using MySql.Installer.Core.Enums;
 using MySql.Installer.Core.Wizard;
 using MySql.Installer.Dialogs;
@@ -40,14 +39,14 @@ namespace MySql.Installer.Plugins.Server
     private RadioButton StandaloneServerRadioButton;
     private Panel GroupReplicationPanel;
     private Label InnoDbClusterLogVerbosityLevelLabel;
-    private LocalIpAddressesComboBox InnoDbClusterLogVerbosityLevelComboBox;
+    private ComboBox InnoDbClusterLogVerbosityLevelComboBox;
     private Label InnoDbClusterLogVerbosityLevelDetailLabel;
     private Panel InnoDbClusterDiagramPanel;
     private LinkLabel InnoDbClusterNotesLinkLabel;
     private PictureBox InnoDbClusterPictureBox;
     private Label SandboxCategoryLabel;
     private Label InnoDBClusterCategoryLabel;
-    private LinkLabel ResolveRequirementLlinkLabel;
+    private LinkLabel ResolveRequirementLinkLabel;
 
     /// <summary>
     /// Initializes a new instance of the <see cref="ServerConfigGroupReplicationPage"/> class.
@@ -323,7 +322,7 @@ namespace MySql.Installer.Plugins.Server
     /// </summary>
     /// <param name="sender">Sender object.</param>
     /// <param name="e">Event arguments.</param>
-    private void ResolveRequirementLlinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+    private void ResolveRequirementLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
     {
       // Executing 64-bit requirement is not met. Display message to let the user know what the issue is.
       if (!Win32.Is64BitOs)
@@ -394,7 +393,7 @@ namespace MySql.Installer.Plugins.Server
       InnoDBClusterCategoryLabel = new Label();
       SandboxCategoryLabel = new Label();
       InnoDbClusterLogVerbosityLevelDetailLabel = new Label();
-      InnoDbClusterLogVerbosityLevelComboBox = new LocalIpAddressesComboBox();
+      InnoDbClusterLogVerbosityLevelComboBox = new ComboBox();
       InnoDbClusterLogVerbosityLevelLabel = new Label();
       ExistingProductionClusterDescriptionLabel = new Label();
       SandboxClusterRadioButton = new RadioButton();
@@ -407,7 +406,7 @@ namespace MySql.Installer.Plugins.Server
       InnoDbClusterRadioButton = new RadioButton();
       StandaloneServerRadioButton = new RadioButton();
       GroupReplicationPanel = new Panel();
-      ResolveRequirementLlinkLabel = new LinkLabel();
+      ResolveRequirementLinkLabel = new LinkLabel();
       InnoDbClusterDiagramPanel = new Panel();
       InnoDbClusterNotesLinkLabel = new LinkLabel();
       InnoDbClusterPictureBox = new PictureBox();
@@ -648,7 +647,7 @@ namespace MySql.Installer.Plugins.Server
       // 
       GroupReplicationPanel.AccessibleDescription = "A panel containing controls about group replication";
       GroupReplicationPanel.AccessibleName = "Group Replication Group";
-      GroupReplicationPanel.Controls.Add(ResolveRequirementLlinkLabel);
+      GroupReplicationPanel.Controls.Add(ResolveRequirementLinkLabel);
       GroupReplicationPanel.Controls.Add(InnoDbClusterDiagramPanel);
       GroupReplicationPanel.Controls.Add(StandaloneServerRadioButton);
       GroupReplicationPanel.Controls.Add(InnoDbClusterOptionsPanel);
@@ -661,16 +660,16 @@ namespace MySql.Installer.Plugins.Server
       GroupReplicationPanel.Size = new Size(566, 445);
       GroupReplicationPanel.TabIndex = 3;
       // 
-      // ResolveRequirementLlinkLabel
+      // ResolveRequirementLinkLabel
       // 
-      ResolveRequirementLlinkLabel.AutoSize = true;
-      ResolveRequirementLlinkLabel.Location = new Point(137, 86);
-      ResolveRequirementLlinkLabel.Name = "ResolveRequirementLlinkLabel";
-      ResolveRequirementLlinkLabel.Size = new Size(154, 15);
-      ResolveRequirementLlinkLabel.TabIndex = 21;
-      ResolveRequirementLlinkLabel.TabStop = true;
-      ResolveRequirementLlinkLabel.Text = "Why is this option disabled?";
-      ResolveRequirementLlinkLabel.LinkClicked += new LinkLabelLinkClickedEventHandler(ResolveRequirementLlinkLabel_LinkClicked);
+      ResolveRequirementLinkLabel.AutoSize = true;
+      ResolveRequirementLinkLabel.Location = new Point(137, 86);
+      ResolveRequirementLinkLabel.Name = "ResolveRequirementLinkLabel";
+      ResolveRequirementLinkLabel.Size = new Size(154, 15);
+      ResolveRequirementLinkLabel.TabIndex = 21;
+      ResolveRequirementLinkLabel.TabStop = true;
+      ResolveRequirementLinkLabel.Text = "Why is this option disabled?";
+      ResolveRequirementLinkLabel.LinkClicked += new LinkLabelLinkClickedEventHandler(ResolveRequirementLinkLabel_LinkClicked);
       // 
       // InnoDbClusterDiagramPanel
       // 
