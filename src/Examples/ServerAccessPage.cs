@@ -246,11 +246,11 @@ namespace MySql.Installer.Plugins.Examples
 
       // Create list of MySQL Servers installed on this machine compatible with this templates plugin.
       var installedServerPackages = (
-        from product in Core.Product.ProductManager.InstalledPackages
-        where product.Product.IsServerProduct
-        where product.NormalizedVersion.Major == installedNormalizedVersion.Major
-          && product.NormalizedVersion.Minor == installedNormalizedVersion.Minor
-        select product)
+        from package in Core.Product.ProductManager.InstalledPackages
+        where package.Product.IsServerProduct
+        where package.NormalizedVersion.Major == installedNormalizedVersion.Major
+          && package.NormalizedVersion.Minor == installedNormalizedVersion.Minor
+        select package)
       .ToList();
       // The list is reused on each activation and refilled from the installed packages.
       if (_localServerInstances == null)
