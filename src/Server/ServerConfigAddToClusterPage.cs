@@ -334,7 +334,7 @@ namespace MySql.Installer.Plugins.Server
     private Label InstructionsLabel;
     private Label SeedInstancePortLabel;
     private TextBox ClusterAdminUserNameTextBox;
-    private Label ClusterAdminsUserNameLabel;
+    private Label ClusterAdminUserNameLabel;
     private TextBox ClusterAdminPasswordTextBox;
     private Label ClusterAdminPasswordLabel;
     private TextBox SeedInstancePortTextBox;
@@ -368,7 +368,7 @@ namespace MySql.Installer.Plugins.Server
       this.InstructionsLabel = new System.Windows.Forms.Label();
       this.SeedInstancePortLabel = new System.Windows.Forms.Label();
       this.ClusterAdminUserNameTextBox = new System.Windows.Forms.TextBox();
-      this.ClusterAdminsUserNameLabel = new System.Windows.Forms.Label();
+      this.ClusterAdminUserNameLabel = new System.Windows.Forms.Label();
       this.ClusterAdminPasswordTextBox = new System.Windows.Forms.TextBox();
       this.ClusterAdminPasswordLabel = new System.Windows.Forms.Label();
       this.SeedInstancePortTextBox = new System.Windows.Forms.TextBox();
@@ -492,18 +492,18 @@ namespace MySql.Installer.Plugins.Server
       this.ClusterAdminUserNameTextBox.TextChanged += new System.EventHandler(this.TextBoxTextChanged);
       this.ClusterAdminUserNameTextBox.Validated += new System.EventHandler(this.TextBoxValidated);
       // 
-      // ClusterAdminsUserNameLabel
+      // ClusterAdminUserNameLabel
       // 
-      this.ClusterAdminsUserNameLabel.AccessibleDescription = "A label displaying the text cluster admin user name";
-      this.ClusterAdminsUserNameLabel.AccessibleName = "Cluster Admin User Name Text";
-      this.ClusterAdminsUserNameLabel.AutoSize = true;
-      this.ClusterAdminsUserNameLabel.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-      this.ClusterAdminsUserNameLabel.Location = new System.Drawing.Point(27, 266);
-      this.ClusterAdminsUserNameLabel.Name = "ClusterAdminsUserNameLabel";
-      this.ClusterAdminsUserNameLabel.Size = new System.Drawing.Size(147, 15);
-      this.ClusterAdminsUserNameLabel.TabIndex = 7;
-      this.ClusterAdminsUserNameLabel.Text = "Cluster Admin User Name:";
-      this.HelpToolTip.SetToolTip(this.ClusterAdminsUserNameLabel, "\r\n");
+      this.ClusterAdminUserNameLabel.AccessibleDescription = "A label displaying the text cluster admin user name";
+      this.ClusterAdminUserNameLabel.AccessibleName = "Cluster Admin User Name Text";
+      this.ClusterAdminUserNameLabel.AutoSize = true;
+      this.ClusterAdminUserNameLabel.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.ClusterAdminUserNameLabel.Location = new System.Drawing.Point(27, 266);
+      this.ClusterAdminUserNameLabel.Name = "ClusterAdminUserNameLabel";
+      this.ClusterAdminUserNameLabel.Size = new System.Drawing.Size(147, 15);
+      this.ClusterAdminUserNameLabel.TabIndex = 7;
+      this.ClusterAdminUserNameLabel.Text = "Cluster Admin User Name:";
+      this.HelpToolTip.SetToolTip(this.ClusterAdminUserNameLabel, "\r\n");
       // 
       // ClusterAdminPasswordTextBox
       // 
@@ -698,7 +698,7 @@ namespace MySql.Installer.Plugins.Server
       this.Controls.Add(this.ClusterAdminPasswordTextBox);
       this.Controls.Add(this.ClusterAdminPasswordLabel);
       this.Controls.Add(this.ClusterAdminUserNameTextBox);
-      this.Controls.Add(this.ClusterAdminsUserNameLabel);
+      this.Controls.Add(this.ClusterAdminUserNameLabel);
       this.Controls.Add(this.SeedInstancePortLabel);
       this.Controls.Add(this.SeedInstanceAddressTextBox);
       this.Controls.Add(this.AddLocalInstanceTitleLabel);
@@ -714,7 +714,7 @@ namespace MySql.Installer.Plugins.Server
       this.Controls.SetChildIndex(this.AddLocalInstanceTitleLabel, 0);
       this.Controls.SetChildIndex(this.SeedInstanceAddressTextBox, 0);
       this.Controls.SetChildIndex(this.SeedInstancePortLabel, 0);
-      this.Controls.SetChildIndex(this.ClusterAdminsUserNameLabel, 0);
+      this.Controls.SetChildIndex(this.ClusterAdminUserNameLabel, 0);
       this.Controls.SetChildIndex(this.ClusterAdminUserNameTextBox, 0);
       this.Controls.SetChildIndex(this.ClusterAdminPasswordLabel, 0);
       this.Controls.SetChildIndex(this.ClusterAdminPasswordTextBox, 0);
